@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CharredGym;
+using Game;
+using RumbleModdingAPI;
+using UnityEngine;
+using Xunit;
+
+namespace CharredGym.Tests
+{
+    public class GymReskinTests : IDisposable
+    {
+        private const string Station = "Scene/GymProduction/SubStaticGroupBuildings/RumbleStation/";
+
+        public void Dispose() => Calls.onMapInitialized = null;
+
+        private static MeshRenderer Renderer(string path) => GameObject.Find(path).GetComponent<MeshRenderer>();
+
+        [Fact]
+        public void MapInitializedInGymReskinsWithMetalAndWood()
+        {
+            GymScene.Load();
+            main mod = new main();
+            mod.OnLateInitializeMelon();
+            mod.OnSceneWasLoaded(1, "Gym");
+            Material metal = Renderer(Station + "Root").material;
+            Material wood = Renderer(Station + "FightResFloor").material;
+            Material[] sign = Renderer("Scene/Dynamic/Signs/Signs.1/Signs.1.3").materials;
+            Material[] podium = Renderer("Tutorial/WorldTutorials/CombatCarvings/CombatCarvings.1/CombatCarvings.1.0").materials;
+            Material ball = Renderer("Logic/Toys/Tetherball0/Ball/Ball.1").material;
+
+            Calls.onMapInitialized();
+
+            Assert.Equal(new[] { metal, metal, wood }, Renderer(Station + "Storage").materials);
+            Assert.Same(wood, Renderer(Station + "FightResFloor").material);
+            Assert.Equal(metal.shader.Pointer, wood.shader.Pointer);
+            Assert.Same(metal, Renderer("Scene/GymProduction/MainStaticGroup/GymArena/ArenaMetalRim").material);
+            Assert.Equal(new[] { metal, metal, sign[2], sign[3], wood, sign[5] }, Renderer("Scene/Dynamic/Signs/Signs.1/Signs.1.3").materials);
+            Assert.Equal(new[] { podium[0], wood, metal, metal, metal }, Renderer("Tutorial/WorldTutorials/CombatCarvings/CombatCarvings.1/CombatCarvings.1.0").materials);
+            Assert.Equal(new[] { ball, metal, metal }, Renderer("Logic/Toys/Tetherball0/Ball/Ball.1").materials);
+            Assert.Equal(new Color(0.5f, 0.25f, 0.3f, 1f), ball.color);
+        }
+
+        [Fact]
+        public void MapInitializedOutsideGymChangesNoSlot()
+        {
+            var gym = GymScene.Load();
+            List<string> before = gym.roots.SelectMany(root => Slots(root.transform)).ToList();
+            main mod = new main();
+            mod.OnLateInitializeMelon();
+
+            Calls.onMapInitialized();
+            mod.OnSceneWasLoaded(2, "Park");
+            Calls.onMapInitialized();
+
+            Assert.Equal(before, gym.roots.SelectMany(root => Slots(root.transform)));
+        }
+
+        private static IEnumerable<string> Slots(Transform transform) =>
+            (transform.GetComponent<MeshRenderer>()?.materials ?? Array.Empty<Material>())
+                .Select(material => $"{transform.gameObject.name}: {material.name} {material.shader.Pointer} {material.color}")
+                .Concat(Enumerable.Range(0, transform.childCount).SelectMany(index => Slots(transform.GetChild(index))));
+    }
+}
