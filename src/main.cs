@@ -3,6 +3,8 @@ using UnityEngine;
 using RumbleModdingAPI;
 using UnhollowerBaseLib;
 
+[assembly: MelonInfo(typeof(CharredGym.main), "CharredGym", "1.0.0", null)]
+
 namespace CharredGym
 {
     /// <summary>
