@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CharredGym;
 using Game;
 using RumbleModdingAPI;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace CharredGym.Tests
@@ -45,7 +45,7 @@ namespace CharredGym.Tests
         [Fact]
         public void MapInitializedOutsideGymChangesNoSlot()
         {
-            var gym = GymScene.Load();
+            Scene gym = GymScene.Load();
             List<string> before = gym.roots.SelectMany(root => Slots(root.transform)).ToList();
             main mod = new main();
             mod.OnLateInitializeMelon();
