@@ -25,20 +25,24 @@ namespace CharredGym.Tests
             mod.OnLateInitializeMelon();
             mod.OnSceneWasLoaded(1, "Gym");
             Material metal = Renderer(Station + "Root").material;
-            Material wood = Renderer(Station + "FightResFloor").material;
-            Material[] sign = Renderer("Scene/Dynamic/Signs/Signs.1/Signs.1.3").materials;
-            Material[] podium = Renderer("Tutorial/WorldTutorials/CombatCarvings/CombatCarvings.1/CombatCarvings.1.0").materials;
-            Material ball = Renderer("Logic/Toys/Tetherball0/Ball/Ball.1").material;
+            MeshRenderer floor = Renderer(Station + "FightResFloor");
+            Material wood = floor.material;
+            MeshRenderer signRenderer = Renderer("Scene/Dynamic/Signs/Signs.1/Signs.1.3");
+            Material[] sign = signRenderer.materials;
+            MeshRenderer podiumRenderer = Renderer("Tutorial/WorldTutorials/CombatCarvings/CombatCarvings.1/CombatCarvings.1.0");
+            Material[] podium = podiumRenderer.materials;
+            MeshRenderer ballRenderer = Renderer("Logic/Toys/Tetherball0/Ball/Ball.1");
+            Material ball = ballRenderer.material;
 
             Calls.onMapInitialized();
 
             Assert.Equal(new[] { metal, metal, wood }, Renderer(Station + "Storage").materials);
-            Assert.Same(wood, Renderer(Station + "FightResFloor").material);
+            Assert.Same(wood, floor.material);
             Assert.Equal(metal.shader.Pointer, wood.shader.Pointer);
             Assert.Same(metal, Renderer("Scene/GymProduction/MainStaticGroup/GymArena/ArenaMetalRim").material);
-            Assert.Equal(new[] { metal, metal, sign[2], sign[3], wood, sign[5] }, Renderer("Scene/Dynamic/Signs/Signs.1/Signs.1.3").materials);
-            Assert.Equal(new[] { podium[0], wood, metal, metal, metal }, Renderer("Tutorial/WorldTutorials/CombatCarvings/CombatCarvings.1/CombatCarvings.1.0").materials);
-            Assert.Equal(new[] { ball, metal, metal }, Renderer("Logic/Toys/Tetherball0/Ball/Ball.1").materials);
+            Assert.Equal(new[] { metal, metal, sign[2], sign[3], wood, sign[5] }, signRenderer.materials);
+            Assert.Equal(new[] { podium[0], wood, metal, metal, metal }, podiumRenderer.materials);
+            Assert.Equal(new[] { ball, metal, metal }, ballRenderer.materials);
             Assert.Equal(new Color(0.5f, 0.25f, 0.3f, 1f), ball.color);
         }
 
