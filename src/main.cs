@@ -204,7 +204,7 @@ namespace CharredGym
                 // reskinned along with their own direct children.
                 ReskinMeshRendererWithChildren(PoseBlocks.gameObject.transform.parent.GetChild(1).GetComponent<MeshRenderer>(), material);
                 ReskinMeshRendererWithChildren(PoseBlocks.gameObject.transform.parent.GetChild(2).GetComponent<MeshRenderer>(), material);
-                MeshRenderer MoveCasts = Calls.GameObjects.Gym.Logic.HeinhouserProducts.MoveLearning.MoveLearnSelector.PoseDisplaySelector.GetGameObject().transform.GetChild(1).GetChild(0).gameObject.GetComponent<MeshRenderer>();
+                MeshRenderer MoveCasts = Calls.GameObjects.Gym.Logic.HeinhouserProducts.MoveLearning.MoveLearnSelector.PoseDisplaySelector.GetGameObject().transform.GetChild(0).GetChild(0).gameObject.GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(MoveCasts, material);
                 ReskinMeshRendererWithChildren(MoveCasts.gameObject.transform.parent.GetChild(1).GetComponent<MeshRenderer>(), material);
                 ReskinMeshRendererWithChildren(MoveCasts.gameObject.transform.parent.GetChild(2).GetComponent<MeshRenderer>(), material);

@@ -51,9 +51,12 @@ namespace Game
             Children(products + "HowardRoot/Props", 2, 2, 2, 2, 2);
             string selector = products + "MoveLearning/MoveLearnSelector/PoseDisplaySelector";
             Children(selector, 0, 0);
-            Children(selector + "/PoseDisplaySelector.1", 1, 1, 1);
-            Children(selector + "/PoseDisplaySelector.1/PoseDisplaySelector.1.1", 1);
-            Children(selector + "/PoseDisplaySelector.1/PoseDisplaySelector.1.2", 1, 1);
+            foreach (string display in new[] { "/PoseDisplaySelector.0", "/PoseDisplaySelector.1" })
+            {
+                Children(selector + display, 1, 1, 1);
+                Children(selector + display + display + ".1", 1);
+                Children(selector + display + display + ".2", 1, 1);
+            }
             Children("Logic/Toys/Tetherball0/Ball", 0, 3);
             Children("Logic/Toys/Tetherball1/Ball", 0, 3);
             Children("Tutorial/WorldTutorials/CombatCarvings", 0, 0);

@@ -40,6 +40,7 @@ namespace CharredGym.Tests
             Assert.Same(wood, floor.material);
             Assert.Equal(metal.shader.Pointer, wood.shader.Pointer);
             Assert.Same(metal, Renderer("Scene/GymProduction/MainStaticGroup/GymArena/ArenaMetalRim").material);
+            Assert.Same(metal, Renderer("Logic/HeinhouserProducts/MoveLearning/MoveLearnSelector/PoseDisplaySelector/PoseDisplaySelector.0/PoseDisplaySelector.0.0").material);
             Assert.Equal(new[] { metal, metal, sign[2], sign[3], wood, sign[5] }, signRenderer.materials);
             Assert.Equal(new[] { podium[0], wood, metal, metal, metal }, podiumRenderer.materials);
             Assert.Equal(new[] { ball, metal, metal }, ballRenderer.materials);
