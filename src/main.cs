@@ -43,58 +43,58 @@ namespace CharredGym
                 // Reading .material returns this renderer's own material instance, so it is the
                 // darker "metal" source used throughout.
                 Material material = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Root.GetGameObject().GetComponent<MeshRenderer>().material;
-                // Reading CharredGym.material from here on always gives this floor's material
+                // Reading FightResFloor.material from here on always gives this floor's material
                 // instance. That is why the shader swap on the next line carries into every later
                 // use as the "wood" material.
-                MeshRenderer CharredGym = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.FightResFloor.GetGameObject().GetComponent<MeshRenderer>();
+                MeshRenderer FightResFloor = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.FightResFloor.GetGameObject().GetComponent<MeshRenderer>();
                 // Wraps the same native shader pointer in a new managed object, so the floor
                 // material keeps its texture but renders with the metal material's shader.
-                CharredGym.material.shader = new Shader(material.shader.Pointer);
+                FightResFloor.material.shader = new Shader(material.shader.Pointer);
                 MeshRenderer RumbleStationIndustrial = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Industrial.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(RumbleStationIndustrial, material);
                 MeshRenderer MainRim = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.GymArena.ArenaMetalRim.GetGameObject().GetComponent<MeshRenderer>();
                 // This renderer is ArenaMetalRim, the same one fetched again below as
                 // BridgeToArenaStairs. The later assignment of the metal material replaces this
                 // one, so the final look depends on that order.
-                MainRim.material = CharredGym.material;
+                MainRim.material = FightResFloor.material;
                 MeshRenderer RumbleStationStorage = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Storage.GetGameObject().GetComponent<MeshRenderer>();
                 // Slot 2 is set before slots 0 and 1. The second call copies the array again, so
                 // slot 2 survives it.
-                ReskinMeshRendererMaterials2(RumbleStationStorage, CharredGym.material);
+                ReskinMeshRendererMaterials2(RumbleStationStorage, FightResFloor.material);
                 ReskinMeshRendererMaterials0and1(RumbleStationStorage, material);
                 MeshRenderer RampCrate = Calls.GameObjects.Gym.Scene.Dynamic.Crate.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials1(RampCrate, CharredGym.material);
+                ReskinMeshRendererMaterials1(RampCrate, FightResFloor.material);
                 MeshRenderer RumbleStationRankSign = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.RankSigns.RankSign.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(RumbleStationRankSign, material);
                 MeshRenderer MeasureArea = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.MeasureArea.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(MeasureArea, material);
                 MeshRenderer WoodsetLarge = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Wood.Bench.WoodsetLarge.GetGameObject().GetComponent<MeshRenderer>();
-                WoodsetLarge.material = CharredGym.material;
+                WoodsetLarge.material = FightResFloor.material;
                 MeshRenderer ParkboardModel = Calls.GameObjects.Gym.Logic.HeinhouserProducts.Parkboard.Model.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials0(ParkboardModel, CharredGym.material);
+                ReskinMeshRendererMaterials0(ParkboardModel, FightResFloor.material);
                 MeshRenderer ParkboardRotatingScreen = Calls.GameObjects.Gym.Logic.HeinhouserProducts.Parkboard.RotatingScreen.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRenderer(ParkboardRotatingScreen, CharredGym.material);
+                ReskinMeshRenderer(ParkboardRotatingScreen, FightResFloor.material);
                 // PrimaryDisplay here is the first child of the display; its children 0 to 3 are
                 // recolored, so it needs at least four.
                 GameObject PrimaryDisplay = Calls.GameObjects.Gym.Logic.HeinhouserProducts.Parkboard.PrimaryDisplay.GetGameObject().transform.GetChild(0).gameObject;
                 for (int i=0;i<4;i++) {
-                    PrimaryDisplay.transform.GetChild(i).GetComponent<MeshRenderer>().material = CharredGym.material;
+                    PrimaryDisplay.transform.GetChild(i).GetComponent<MeshRenderer>().material = FightResFloor.material;
                 }
                 // This reaches child 2 of the display root itself, not of the object held above.
                 MeshRenderer PrimaryDisplayChild2 = Calls.GameObjects.Gym.Logic.HeinhouserProducts.Parkboard.PrimaryDisplay.GetGameObject().transform.GetChild(2).GetChild(0).gameObject.GetComponent<MeshRenderer>();
-                PrimaryDisplayChild2.material = CharredGym.material;
+                PrimaryDisplayChild2.material = FightResFloor.material;
                 // Children 0, 2 to 5 and 11 get the wood material and child 12 the metal one; the
                 // others keep their own materials.
                 GameObject ParkboardLeaderboardFrame = Calls.GameObjects.Gym.Logic.HeinhouserProducts.Leaderboard.Frame.GetGameObject();
-                ParkboardLeaderboardFrame.transform.GetChild(0).GetComponent<MeshRenderer>().material = CharredGym.material;
-                ParkboardLeaderboardFrame.transform.GetChild(2).GetComponent<MeshRenderer>().material = CharredGym.material;
-                ParkboardLeaderboardFrame.transform.GetChild(3).GetComponent<MeshRenderer>().material = CharredGym.material;
-                ParkboardLeaderboardFrame.transform.GetChild(4).GetComponent<MeshRenderer>().material = CharredGym.material;
-                ParkboardLeaderboardFrame.transform.GetChild(5).GetComponent<MeshRenderer>().material = CharredGym.material;
-                ParkboardLeaderboardFrame.transform.GetChild(11).GetComponent<MeshRenderer>().material = CharredGym.material;
+                ParkboardLeaderboardFrame.transform.GetChild(0).GetComponent<MeshRenderer>().material = FightResFloor.material;
+                ParkboardLeaderboardFrame.transform.GetChild(2).GetComponent<MeshRenderer>().material = FightResFloor.material;
+                ParkboardLeaderboardFrame.transform.GetChild(3).GetComponent<MeshRenderer>().material = FightResFloor.material;
+                ParkboardLeaderboardFrame.transform.GetChild(4).GetComponent<MeshRenderer>().material = FightResFloor.material;
+                ParkboardLeaderboardFrame.transform.GetChild(5).GetComponent<MeshRenderer>().material = FightResFloor.material;
+                ParkboardLeaderboardFrame.transform.GetChild(11).GetComponent<MeshRenderer>().material = FightResFloor.material;
                 ParkboardLeaderboardFrame.transform.GetChild(12).GetComponent<MeshRenderer>().material = material;
                 MeshRenderer WoodBridge = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Wood.WoodsetLarge.GetGameObject().GetComponent<MeshRenderer>();
-                WoodBridge.material = CharredGym.material;
+                WoodBridge.material = FightResFloor.material;
                 MeshRenderer Bridge = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.SpawnArea.PathToSchool.GetGameObject().GetComponent<MeshRenderer>();
                 // Bridge and Bridge2 are the same renderer. This changes only the shader of the
                 // slot 1 instance, and the next call keeps slot 1, so the change survives.
@@ -105,7 +105,7 @@ namespace CharredGym
                 for (int i=0; i<Signs.transform.childCount; i++) {
                     // Each sign's child 3 must have at least six material slots, or the sign
                     // helper throws.
-                    ReskinSignMeshRenderer(Signs.transform.GetChild(i).GetChild(3).gameObject.GetComponent<MeshRenderer>(), CharredGym.material, material);
+                    ReskinSignMeshRenderer(Signs.transform.GetChild(i).GetChild(3).gameObject.GetComponent<MeshRenderer>(), FightResFloor.material, material);
                 }
                 MeshRenderer Woodset = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.School.WoodsetPlank.GetGameObject().GetComponent<MeshRenderer>();
                 // Only the shader of slot 0 changes; its textures and other slots stay as they
@@ -114,10 +114,10 @@ namespace CharredGym
                 MeshRenderer SchoolIndustrial = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.School.Industrial.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(SchoolIndustrial, material);
                 MeshRenderer SchoolRoof = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.School.Roof.GetGameObject().GetComponent<MeshRenderer>();
-                SchoolRoof.material = CharredGym.material;
+                SchoolRoof.material = FightResFloor.material;
                 GameObject Planks = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Planks.GetGameObject();
                 for (int i=0; i<Planks.transform.childCount; i++) {
-                    ReskinMeshRenderer(Planks.transform.GetChild(i).gameObject.GetComponent<MeshRenderer>(), CharredGym.material);
+                    ReskinMeshRenderer(Planks.transform.GetChild(i).gameObject.GetComponent<MeshRenderer>(), FightResFloor.material);
                 }
                 MeshRenderer BridgeToArena = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.Bridge.BridgeMesh.GetGameObject().GetComponent<MeshRenderer>();
                 // Slot 0 gets the metal shader over its own textures, while slot 1 below is
@@ -132,24 +132,24 @@ namespace CharredGym
                 for (int i=0; i<CarvingsPodium.transform.childCount; i++) {
                     // Each podium's first child ends up with exactly five slots, whatever it had
                     // before.
-                    ReskinPodiumMeshRenderer(CarvingsPodium.transform.GetChild(i).GetChild(0).gameObject.GetComponent<MeshRenderer>(), CharredGym.material, material);
+                    ReskinPodiumMeshRenderer(CarvingsPodium.transform.GetChild(i).GetChild(0).gameObject.GetComponent<MeshRenderer>(), FightResFloor.material, material);
                 }
                 MeshRenderer StationTrackStop = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.HowardTrackStop.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(StationTrackStop, material);
                 MeshRenderer StationFloor = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.StationFloor.GetGameObject().GetComponent<MeshRenderer>();
                 // Same order as the storage building: slot 2 first, then slots 0 and 1, each call
                 // rebuilding from the current array.
-                ReskinMeshRendererMaterials2(StationFloor, CharredGym.material);
+                ReskinMeshRendererMaterials2(StationFloor, FightResFloor.material);
                 ReskinMeshRendererMaterials0and1(StationFloor, material);
                 MeshRenderer StationIndustrialSidePlint000 = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.StationSidePlint000.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(StationIndustrialSidePlint000, material);
                 MeshRenderer StationIndustrialSidePlint001 = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.StationSidePlint001.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials1(StationIndustrialSidePlint001, CharredGym.material);
+                ReskinMeshRendererMaterials1(StationIndustrialSidePlint001, FightResFloor.material);
                 ReskinMeshRendererMaterials0(StationIndustrialSidePlint001, material);
                 MeshRenderer StationStuds = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.StationStuds.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(StationStuds, material);
                 MeshRenderer StationIndustrialWall = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.StationWall.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials0(StationIndustrialWall, CharredGym.material);
+                ReskinMeshRendererMaterials0(StationIndustrialWall, FightResFloor.material);
                 ReskinMeshRendererMaterials1(StationIndustrialWall, material);
                 MeshRenderer StationIndustrialStudsAndStrength = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.StudsAndStrength.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(StationIndustrialStudsAndStrength, material);
@@ -160,18 +160,18 @@ namespace CharredGym
                 MeshRenderer StationIndustrialTrackPlint = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.TrackPlint.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(StationIndustrialTrackPlint, material);
                 MeshRenderer StationIndustrialTrackRoof = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.TrackRoof.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials0(StationIndustrialTrackRoof, CharredGym.material);
+                ReskinMeshRendererMaterials0(StationIndustrialTrackRoof, FightResFloor.material);
                 ReskinMeshRendererMaterials1(StationIndustrialTrackRoof, material);
                 MeshRenderer StationIndustrialTrackWall = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.HowardsPlace.TrackWall.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials0(StationIndustrialTrackWall, CharredGym.material);
+                ReskinMeshRendererMaterials0(StationIndustrialTrackWall, FightResFloor.material);
                 ReskinMeshRendererMaterials1(StationIndustrialTrackWall, material);
                 GameObject Woodset1 = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.Woodset1.GetGameObject();
                 for (int i=0;i<Woodset1.transform.childCount;i++) {
-                    ReskinMeshRenderer(Woodset1.transform.GetChild(i).gameObject.GetComponent<MeshRenderer>(), CharredGym.material);
+                    ReskinMeshRenderer(Woodset1.transform.GetChild(i).gameObject.GetComponent<MeshRenderer>(), FightResFloor.material);
                 }
                 GameObject WoodStuff = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.WoodStuff.Woodset2.GetGameObject();
                 for (int i=0;i<WoodStuff.transform.childCount;i++) {
-                    ReskinMeshRenderer(WoodStuff.transform.GetChild(i).gameObject.GetComponent<MeshRenderer>(), CharredGym.material);
+                    ReskinMeshRenderer(WoodStuff.transform.GetChild(i).gameObject.GetComponent<MeshRenderer>(), FightResFloor.material);
                 }
                 MeshRenderer HowardStorage = Calls.GameObjects.Gym.Logic.HeinhouserProducts.HowardRoot.Props.Storage.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(HowardStorage, material);
@@ -179,13 +179,13 @@ namespace CharredGym
                 // Covers children 1 to 5 and skips child 0, which is the Storage prop already
                 // reskinned above. Props needs at least six children.
                 for (int i=0; i<5; i++) {
-                    ReskinMeshRendererMaterials1(HowardProps.transform.GetChild(i+1).GetComponent<MeshRenderer>(), CharredGym.material);
+                    ReskinMeshRendererMaterials1(HowardProps.transform.GetChild(i+1).GetComponent<MeshRenderer>(), FightResFloor.material);
                 }
                 MeshRenderer Tetherball0 = Calls.GameObjects.Gym.Logic.Toys.Tetherball0.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(Tetherball0, material);
                 // Runs after the full reskin, so slot 2 ends up with wood and every other slot
                 // with metal.
-                ReskinMeshRendererMaterials2(Tetherball0, CharredGym.material);
+                ReskinMeshRendererMaterials2(Tetherball0, FightResFloor.material);
                 MeshRenderer Tetherball0Ball = Calls.GameObjects.Gym.Logic.Toys.Tetherball0.Ball.GetGameObject().transform.GetChild(1).gameObject.GetComponent<MeshRenderer>();
                 // Tints the ball's own material instance with a dark reddish colour (R 0.5, G
                 // 0.25, B 0.3, fully opaque). The next call keeps slot 0 and replaces only slots 1
@@ -194,7 +194,7 @@ namespace CharredGym
                 ReskinMeshRendererMaterials1and2(Tetherball0Ball, material);
                 MeshRenderer Tetherball1 = Calls.GameObjects.Gym.Logic.Toys.Tetherball1.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(Tetherball1, material);
-                ReskinMeshRendererMaterials2(Tetherball1, CharredGym.material);
+                ReskinMeshRendererMaterials2(Tetherball1, FightResFloor.material);
                 MeshRenderer Tetherball1Ball = Calls.GameObjects.Gym.Logic.Toys.Tetherball1.Ball.GetGameObject().transform.GetChild(1).gameObject.GetComponent<MeshRenderer>();
                 Calls.GameObjects.Gym.Logic.Toys.Tetherball1.Ball.GetGameObject().transform.GetChild(1).gameObject.GetComponent<MeshRenderer>().material.color = new Color(0.5f,0.25f,0.3f,1f);
                 ReskinMeshRendererMaterials1and2(Tetherball1Ball, material);
