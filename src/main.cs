@@ -53,8 +53,7 @@ namespace CharredGym
                 MeshRenderer RumbleStationIndustrial = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Industrial.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(RumbleStationIndustrial, material);
                 MeshRenderer MainRim = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.GymArena.ArenaMetalRim.GetGameObject().GetComponent<MeshRenderer>();
-                // This renderer is ArenaMetalRim, the same one fetched again below as
-                // BridgeToArenaStairs. The later assignment of the metal material replaces this
+                // The later assignment of the metal material to this renderer below replaces this
                 // one, so the final look depends on that order.
                 MainRim.material = FightResFloor.material;
                 MeshRenderer RumbleStationStorage = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Storage.GetGameObject().GetComponent<MeshRenderer>();
@@ -96,11 +95,10 @@ namespace CharredGym
                 MeshRenderer WoodBridge = Calls.GameObjects.Gym.Scene.GymProduction.SubStaticGroupBuildings.RumbleStation.Wood.WoodsetLarge.GetGameObject().GetComponent<MeshRenderer>();
                 WoodBridge.material = FightResFloor.material;
                 MeshRenderer Bridge = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.SpawnArea.PathToSchool.GetGameObject().GetComponent<MeshRenderer>();
-                // Bridge and Bridge2 are the same renderer. This changes only the shader of the
-                // slot 1 instance, and the next call keeps slot 1, so the change survives.
+                // This changes only the shader of the slot 1 instance, and the next call keeps
+                // slot 1, so the change survives.
                 Bridge.materials[1].shader = new Shader(material.shader.Pointer);
-                MeshRenderer Bridge2 = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.SpawnArea.PathToSchool.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRendererMaterials0and2(Bridge2, material);
+                ReskinMeshRendererMaterials0and2(Bridge, material);
                 GameObject Signs = Calls.GameObjects.Gym.Scene.Dynamic.Signs.GetGameObject();
                 for (int i=0; i<Signs.transform.childCount; i++) {
                     // Each sign's child 3 must have at least six material slots, or the sign
@@ -124,8 +122,7 @@ namespace CharredGym
                 // replaced outright with the metal material.
                 BridgeToArena.materials[0].shader = new Shader(material.shader.Pointer);
                 ReskinMeshRendererMaterials1(BridgeToArena, material);
-                MeshRenderer BridgeToArenaStairs = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.GymArena.ArenaMetalRim.GetGameObject().GetComponent<MeshRenderer>();
-                BridgeToArenaStairs.material = material;
+                MainRim.material = material;
                 MeshRenderer BridgeToArenaStairs2 = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.GymArena.Stair.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(BridgeToArenaStairs2, material);
                 GameObject CarvingsPodium = Calls.GameObjects.Gym.Tutorial.WorldTutorials.CombatCarvings.GetGameObject();
@@ -190,13 +187,13 @@ namespace CharredGym
                 // Tints the ball's own material instance with a dark reddish colour (R 0.5, G
                 // 0.25, B 0.3, fully opaque). The next call keeps slot 0 and replaces only slots 1
                 // and 2. This means the tint survives only if .material is slot 0.
-                Calls.GameObjects.Gym.Logic.Toys.Tetherball0.Ball.GetGameObject().transform.GetChild(1).gameObject.GetComponent<MeshRenderer>().material.color = new Color(0.5f,0.25f,0.3f,1f);
+                Tetherball0Ball.material.color = new Color(0.5f,0.25f,0.3f,1f);
                 ReskinMeshRendererMaterials1and2(Tetherball0Ball, material);
                 MeshRenderer Tetherball1 = Calls.GameObjects.Gym.Logic.Toys.Tetherball1.GetGameObject().GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(Tetherball1, material);
                 ReskinMeshRendererMaterials2(Tetherball1, FightResFloor.material);
                 MeshRenderer Tetherball1Ball = Calls.GameObjects.Gym.Logic.Toys.Tetherball1.Ball.GetGameObject().transform.GetChild(1).gameObject.GetComponent<MeshRenderer>();
-                Calls.GameObjects.Gym.Logic.Toys.Tetherball1.Ball.GetGameObject().transform.GetChild(1).gameObject.GetComponent<MeshRenderer>().material.color = new Color(0.5f,0.25f,0.3f,1f);
+                Tetherball1Ball.material.color = new Color(0.5f,0.25f,0.3f,1f);
                 ReskinMeshRendererMaterials1and2(Tetherball1Ball, material);
                 MeshRenderer PoseBlocks = Calls.GameObjects.Gym.Logic.HeinhouserProducts.MoveLearning.MoveLearnSelector.PoseDisplaySelector.GetGameObject().transform.GetChild(1).GetChild(0).gameObject.GetComponent<MeshRenderer>();
                 ReskinMeshRenderer(PoseBlocks, material);
