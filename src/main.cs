@@ -123,8 +123,8 @@ namespace CharredGym
                 BridgeToArena.materials[0].shader = new Shader(material.shader.Pointer);
                 ReskinMeshRendererMaterials1(BridgeToArena, material);
                 MainRim.material = material;
-                MeshRenderer BridgeToArenaStairs2 = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.GymArena.Stair.GetGameObject().GetComponent<MeshRenderer>();
-                ReskinMeshRenderer(BridgeToArenaStairs2, material);
+                MeshRenderer BridgeToArenaStairs = Calls.GameObjects.Gym.Scene.GymProduction.MainStaticGroup.GymArena.Stair.GetGameObject().GetComponent<MeshRenderer>();
+                ReskinMeshRenderer(BridgeToArenaStairs, material);
                 GameObject CarvingsPodium = Calls.GameObjects.Gym.Tutorial.WorldTutorials.CombatCarvings.GetGameObject();
                 for (int i=0; i<CarvingsPodium.transform.childCount; i++) {
                     // Each podium's first child ends up with exactly five slots, whatever it had
